@@ -1,4 +1,6 @@
+using System.Globalization;
 using System.Windows.Forms;
+using MultiLang;
 using Xunit;
 
 namespace MiPod.Tests
@@ -10,6 +12,16 @@ namespace MiPod.Tests
         public void SplashClosesItself()
         {
             Application.Run(new FormSplash());
+        }
+
+        [Fact]
+        public void MlAnswersInTheCultureInUse()
+        {
+            ml.ml_UseCulture(new CultureInfo("it-IT"));
+            Assert.Equal("Caricamento...", ml.ml_string(1, null));
+            ml.ml_UseCulture(new CultureInfo("en-US"));
+            Assert.Equal("Loading...", ml.ml_string(1, null));
+            Assert.Null(ml.ml_string(2, null));
         }
     }
 }
