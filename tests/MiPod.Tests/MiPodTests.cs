@@ -54,7 +54,6 @@ namespace MiPod.Tests
             grid.CurrentCell = new DataGridCell(1, 0);
             Assert.Equal("Rock", table.Rows[0][0]);
 
-            // A DBNull cell shows NullText and, passed unchanged, stays DBNull.
             Assert.Equal(genre.NullText, combo.Text);
             grid.CurrentCell = new DataGridCell(0, 0);
             Assert.Equal(DBNull.Value, table.Rows[1][0]);
