@@ -30,20 +30,24 @@ namespace MiPod
             sf.LineAlignment = StringAlignment.Center;
 
             Graphics g = e.Graphics;
+            Font font = new Font(this.Font.Name, 10, FontStyle.Bold);
 
 
             // Centred on the full screen bounds rather than the client area, which matches because
             // the form is maximized and borderless.
             g.DrawString("MiPod V1.0.1" , 
-                new Font(this.Font.Name, 10, FontStyle.Bold),
-                new SolidBrush(Color.Blue),
+                font,
+                Brushes.Blue,
                 Screen.PrimaryScreen.Bounds,
                 sf);
+            font.Dispose();
+            sf.Dispose();
 
         }
 
         void timer_Tick(object o, EventArgs e)
         {
+            ((Timer)o).Dispose();
             this.Close();
         }
     }
