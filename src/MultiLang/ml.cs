@@ -43,7 +43,7 @@ namespace MultiLang
 
         public static string ml_string(Int32 StringID, string Text) 
         {   
-            return ml_resource(StringID);
+            return ml_resource(StringID) ?? Text;
         }
 
         
